@@ -313,7 +313,6 @@ namespace バナー革命{
             try {
                 Bitmap bmp=new Bitmap( pictureBox1.Image );
                 Clipboard.SetImage( bmp );
-                bmp.Dispose();
             } catch( Exception ) {
                 MessageBox.Show( "書き出す画像がありません" );
             }
