@@ -196,6 +196,7 @@ namespace バナー革命.Tests{
         public void SaveWritesEachFormat( string ending, string format ) {
             Open( png );
             string path = Path.Combine( dir, "banner" + ending );
+            File.Delete( path );
             Get<SaveFileDialog>( form, "sfd" ).FileName = path;
             Answer( () => Click( "保存SToolStripMenuItem" ) );
             using( Image saved = Image.FromFile( path ) ) {
