@@ -57,15 +57,19 @@ namespace バナー革命.Tests{
             timer.Tick += ( s, e ) => {
                 foreach( Form dialog in new List<Form>( Application.OpenForms.Cast<Form>() ) ) {
                     if( dialog == form || answered.Contains( dialog ) ) continue;
-                    Stack<Control> all = new Stack<Control>( new Control[] { dialog } );
-                    while( all.Count > 0 ) {
-                        Control c = all.Pop();
-                        if( c is Button && new[] { "Open", "Save", "OK" }.Contains( c.Text ) ) {
-                            answered.Add( dialog );
-                            ( ( Button )c ).PerformClick();
-                            break;
-                        }
-                        foreach( Control child in c.Controls ) all.Push( child );
+                    List<Control> all = new List<Control> { dialog };
+                    for( int i = 0; i < all.Count; i++ ) all.AddRange( all[ i ].Controls.Cast<Control>() );
+                    Button button = all.OfType<Button>().FirstOrDefault( c => new[] { "Open", "Save", "OK" }.Contains( c.Text ) );
+                    // Mono's file dialog deadlocks when it closes while its thumbnail thread holds
+                    // this lock, so the dialog is answered only while the lock is free.
+                    object thumbnails = all.Where( c => c.GetType().Name == "MWFFileView" ).Select( c => Get<object>( c, "thumbCreator" ) ).FirstOrDefault();
+                    object busy = thumbnails == null ? new object() : Get<object>( thumbnails, "lockobject" );
+                    if( button == null || !System.Threading.Monitor.TryEnter( busy ) ) continue;
+                    answered.Add( dialog );
+                    try {
+                        button.PerformClick();
+                    } finally {
+                        System.Threading.Monitor.Exit( busy );
                     }
                 }
             };
