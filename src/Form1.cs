@@ -83,15 +83,18 @@ namespace バナー革命{
         //キャンパスに描画する
         void DrawImg() {
             Bitmap Img1 = new Bitmap( ofd.FileName );
+            Image canvas = pictureBox1.Image;
             // Copying into a 32bpp ARGB bitmap lets Graphics.FromImage work even when the file has
             // an indexed pixel format, which GDI+ cannot draw on.
             Img=new Bitmap( Img1.Width,Img1.Height,System.Drawing.Imaging.PixelFormat.Format32bppArgb );   //canvasを透明にする
             Graphics g1 = Graphics.FromImage( this.Img );
             g1.DrawImage( Img1,0,0,Img1.Width,Img1.Height );
+            g1.Dispose();
             // The PictureBox is sized to the image so the scrolling panel can show all of it.
             pictureBox1.Width=Img1.Width;
             pictureBox1.Height=Img1.Height;
             pictureBox1.Image = Img;
+            if( canvas!=null ) canvas.Dispose();
             // Disposing the loaded bitmap releases its file, so cb.png can be overwritten while it
             // is the current source.
             Img1.Dispose();
@@ -134,11 +137,14 @@ namespace バナー革命{
                                 StringFormat.GenericDefault );//表示位置は文字の左上
                         // Outlined text is filled white and then stroked with the chosen colour at
                         // 1 px.
+                        brush.Dispose();
                         brush=new System.Drawing.SolidBrush( Color.White );
                         g1.FillPath( brush,gp );
                         Pen pen2=new Pen( Color1,1.0f );
                         g1.DrawPath( pen2,gp );
                         g1.Dispose();
+                        pen2.Dispose();
+                        gp.Dispose();
                     }
                     else {
                         //アンチエイリアス
@@ -155,6 +161,7 @@ namespace バナー革命{
                     // Drawing into the Image the PictureBox already shows does not repaint it by
                     // itself.
                     pictureBox1.Invalidate();
+                    brush.Dispose();
                 }
             } catch( Exception ) {
             }
@@ -233,6 +240,7 @@ namespace バナー革命{
                     else if( Path.GetExtension( sfd.FileName )==".bmp" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Bmp );
                     else if( Path.GetExtension( sfd.FileName )==".gif" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Gif );
                     else if( Path.GetExtension( sfd.FileName )==".tif" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Tiff );
+                    img.Dispose();
                 }
             } catch( Exception ) {
                 // Any failure, including a null image or a failed write, ends up here with the

@@ -118,9 +118,12 @@ namespace バナー革命.Tests{
         [Fact]
         public void TypedTextIsDrawnAtThePosition() {
             Open( png );
+            Bitmap before = Picture;
             Get<TextBox>( form, "textBox文字1" ).Text = "■";
             Assert.Equal( Orange.ToArgb(), Picture.GetPixel( 12, 13 ).ToArgb() );
             Assert.Equal( Sky.ToArgb(), Picture.GetPixel( 60, 13 ).ToArgb() );
+            // The replaced canvas is released.
+            Assert.Throws<ArgumentException>( () => before.GetPixel( 0, 0 ) );
         }
 
         [Fact]
@@ -173,7 +176,7 @@ namespace バナー革命.Tests{
             Open( png );
             Get<CheckBox>( form, "checkBox縁取り" ).Checked = true;
             Get<TextBox>( form, "textBox文字1" ).Text = "あW";
-            Bitmap on = Picture;
+            Bitmap on = new Bitmap( Picture );
             Get<CheckBox>( form, "checkBoxアンチエイリアス" ).Checked = false;
             Bitmap off = Picture;
             Assert.Contains( Enumerable.Range( 0, 200 * 60 ), i => on.GetPixel( i % 200, i / 200 ) != off.GetPixel( i % 200, i / 200 ) );
