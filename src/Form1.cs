@@ -125,14 +125,13 @@ namespace バナー革命{
                         if( checkBoxアンチエイリアス.Checked ) g1.SmoothingMode=SmoothingMode.HighQuality;
 
                         GraphicsPath gp = new GraphicsPath();
-                        // Font1.Size is passed as the em height in world units, so an 18-point
-                        // font gives an 18-pixel path, while DrawString renders the same font at
-                        // point size, about 24 px at 96 DPI.
+                        // The em height is in world units (pixels), so the point size is converted
+                        // at the canvas's DPI, as DrawString does.
                         gp.AddString( 
                                 textBox文字1.Text,            //テキスト
                                 Font1.FontFamily,//フォント名
                                 (int)Font1.Style,               //フォントスタイル
-                                Font1.Size,                        //フォントサイズ
+                                Font1.SizeInPoints*g1.DpiY/72,     //フォントサイズ
                                 new Point(T1_yoko,T1_tate ),//表示位置
                                 StringFormat.GenericDefault );//表示位置は文字の左上
                         // Outlined text is filled white and then stroked with the chosen colour at

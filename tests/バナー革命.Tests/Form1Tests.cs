@@ -186,8 +186,11 @@ namespace バナー革命.Tests{
         public void OutlinedTextIsWhiteWithAnEdgeInTheColour() {
             Open( png );
             Get<CheckBox>( form, "checkBoxアンチエイリアス" ).Checked = false;
-            Get<CheckBox>( form, "checkBox縁取り" ).Checked = true;
             Get<TextBox>( form, "textBox文字1" ).Text = "■";
+            int bottom = Enumerable.Range( 0, 60 ).Last( y => Picture.GetPixel( 12, y ).ToArgb() != Sky.ToArgb() );
+            Get<CheckBox>( form, "checkBox縁取り" ).Checked = true;
+            // Outlined text is as large as plain text.
+            Assert.InRange( Enumerable.Range( 0, 60 ).Last( y => Picture.GetPixel( 12, y ).ToArgb() != Sky.ToArgb() ), bottom - 1, bottom + 1 );
             Assert.Equal( Color.White.ToArgb(), Picture.GetPixel( 9, 10 ).ToArgb() );
             int x = 0;
             while( Picture.GetPixel( x, 10 ) == Picture.GetPixel( 0, 10 ) ) x++;
