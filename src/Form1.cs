@@ -232,13 +232,12 @@ namespace バナー革命{
                 //[保存]ボタンが押された時
                 if( sfd.ShowDialog()!=DialogResult.Cancel ) {
                     Bitmap img =new Bitmap( pictureBox1.Image );
-                    // Extensions are compared exactly, so ".PNG" or any other ending writes no
-                    // file.
-                    if( Path.GetExtension( sfd.FileName )==".png" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Png );
-                    else if( Path.GetExtension( sfd.FileName )==".jpg" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Jpeg );
-                    else if( Path.GetExtension( sfd.FileName )==".bmp" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Bmp );
-                    else if( Path.GetExtension( sfd.FileName )==".gif" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Gif );
-                    else if( Path.GetExtension( sfd.FileName )==".tif" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Tiff );
+                    // Extensions are compared in any case; any other ending writes no file.
+                    if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".png" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Png );
+                    else if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".jpg" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Jpeg );
+                    else if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".bmp" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Bmp );
+                    else if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".gif" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Gif );
+                    else if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".tif" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Tiff );
                     img.Dispose();
                 }
             } catch( Exception ) {

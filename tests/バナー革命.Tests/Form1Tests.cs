@@ -203,6 +203,7 @@ namespace バナー革命.Tests{
         [InlineData( ".bmp", "Bmp" )]
         [InlineData( ".gif", "Gif" )]
         [InlineData( ".tif", "Tiff" )]
+        [InlineData( ".PNG", "Png" )]
         public void SaveWritesEachFormat( string ending, string format ) {
             Open( png );
             string path = Path.Combine( dir, "banner" + ending );
