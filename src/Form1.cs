@@ -283,13 +283,13 @@ namespace バナー革命{
         //描いた文字を画像に確定して次の行へ
         private void バージョンVToolStripMenuItem_Click( object sender,EventArgs e ) {
             try {
-                // Bakes the current text into the picture: the composite is saved to cb.png beside
-                // the executable and made the source, so later redraws start from it. Clearing the
-                // text box afterwards fires TextChanged, which redraws from cb.png with empty
+                // Bakes the current text into the picture: the composite is saved to cb.png in the
+                // temporary folder and made the source, so later redraws start from it. Clearing
+                // the text box afterwards fires TextChanged, which redraws from cb.png with empty
                 // text.
                 Bitmap Img1 =( Bitmap )pictureBox1.Image;
-                Img1.Save( Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"\\cb.png",System.Drawing.Imaging.ImageFormat.Png );
-                ofd.FileName=Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"\\cb.png";
+                Img1.Save( Path.Combine( Path.GetTempPath(),"cb.png" ),System.Drawing.Imaging.ImageFormat.Png );
+                ofd.FileName=Path.Combine( Path.GetTempPath(),"cb.png" );
                 DrawImg();
                 DrawText1( T1_yoko, T1_tate );
                 textBox文字1.Text="";
@@ -307,8 +307,8 @@ namespace バナー革命{
                 if( img1!=null ) {
                     // The clipboard image goes through cb.png because DrawImg only loads from
                     // ofd.FileName.
-                    img1.Save( Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"\\cb.png",System.Drawing.Imaging.ImageFormat.Png );
-                    ofd.FileName=Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"\\cb.png";
+                    img1.Save( Path.Combine( Path.GetTempPath(),"cb.png" ),System.Drawing.Imaging.ImageFormat.Png );
+                    ofd.FileName=Path.Combine( Path.GetTempPath(),"cb.png" );
                     DrawImg();
                     DrawText1( T1_yoko,T1_tate );
                 } else MessageBox.Show( "クリップボード上に読み込める画像がありません" );

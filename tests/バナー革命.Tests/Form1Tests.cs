@@ -238,7 +238,7 @@ namespace バナー革命.Tests{
             Open( png );
             TextBox text = Get<TextBox>( form, "textBox文字1" );
             text.Text = "■";
-            string cb = Path.GetDirectoryName( typeof( Form1 ).Assembly.Location ) + "\\cb.png";
+            string cb = Path.Combine( Path.GetTempPath(), "cb.png" );
             File.Delete( cb );
             Click( "バージョンVToolStripMenuItem" );
             Assert.Equal( "", text.Text );
