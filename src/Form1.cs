@@ -232,7 +232,7 @@ namespace バナー革命{
                 //[保存]ボタンが押された時
                 if( sfd.ShowDialog()!=DialogResult.Cancel ) {
                     Bitmap img =new Bitmap( pictureBox1.Image );
-                    // Extensions are compared in any case; any other ending writes no file.
+                    // Extensions are compared ignoring case; any other ending writes no file.
                     if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".png" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Png );
                     else if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".jpg" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Jpeg );
                     else if( Path.GetExtension( sfd.FileName ).ToLowerInvariant()==".bmp" ) img.Save( sfd.FileName,System.Drawing.Imaging.ImageFormat.Bmp );
