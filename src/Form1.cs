@@ -52,7 +52,7 @@ namespace バナー革命{
         private ToolStripMenuItem クリップボードより取得ToolStripMenuItem;
         private ToolStripMenuItem 読み込みToolStripMenuItem;
         private ToolStripMenuItem 書き出しToolStripMenuItem;
-        private ToolStripMenuItem バージョンVToolStripMenuItem;
+        private ToolStripMenuItem 次の行NToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem サポート掲示板ToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator2;
@@ -281,7 +281,7 @@ namespace バナー革命{
         }
 
         //描いた文字を画像に確定して次の行へ
-        private void バージョンVToolStripMenuItem_Click( object sender,EventArgs e ) {
+        private void 次の行NToolStripMenuItem_Click( object sender,EventArgs e ) {
             try {
                 // Bakes the current text into the picture: the composite is saved to cb.png in the
                 // temporary folder and made the source, so later redraws start from it. Clearing
@@ -375,7 +375,7 @@ namespace バナー革命{
             this.クリップボードより取得ToolStripMenuItem = new ToolStripMenuItem();
             this.読み込みToolStripMenuItem = new ToolStripMenuItem();
             this.書き出しToolStripMenuItem = new ToolStripMenuItem();
-            this.バージョンVToolStripMenuItem = new ToolStripMenuItem();
+            this.次の行NToolStripMenuItem = new ToolStripMenuItem();
             this.ofd = new OpenFileDialog();
             this.cd1 = new ColorDialog();
             this.fd1 = new FontDialog();
@@ -409,7 +409,7 @@ namespace バナー革命{
             this.menuStrip1.Items.AddRange( new ToolStripItem[] {
                 this.ファイルFToolStripMenuItem,
                 this.クリップボードより取得ToolStripMenuItem,
-                this.バージョンVToolStripMenuItem } );
+                this.次の行NToolStripMenuItem } );
             this.menuStrip1.Location = new Point( 0, 0 );
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new Size( 497, 24 );
@@ -495,12 +495,12 @@ namespace バナー革命{
             this.書き出しToolStripMenuItem.Text = "書き出し";
             this.書き出しToolStripMenuItem.Click += new EventHandler( this.書き出しToolStripMenuItem_Click );
             // 
-            // バージョンVToolStripMenuItem
+            // 次の行NToolStripMenuItem
             // 
-            this.バージョンVToolStripMenuItem.Name = "バージョンVToolStripMenuItem";
-            this.バージョンVToolStripMenuItem.Size = new Size( 67, 20 );
-            this.バージョンVToolStripMenuItem.Text = "次の行(&N)";
-            this.バージョンVToolStripMenuItem.Click += new EventHandler( this.バージョンVToolStripMenuItem_Click );
+            this.次の行NToolStripMenuItem.Name = "次の行NToolStripMenuItem";
+            this.次の行NToolStripMenuItem.Size = new Size( 67, 20 );
+            this.次の行NToolStripMenuItem.Text = "次の行(&N)";
+            this.次の行NToolStripMenuItem.Click += new EventHandler( this.次の行NToolStripMenuItem_Click );
             // 
             // ofd
             // 

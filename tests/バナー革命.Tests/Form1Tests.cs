@@ -240,7 +240,7 @@ namespace バナー革命.Tests{
             text.Text = "■";
             string cb = Path.Combine( Path.GetTempPath(), "cb.png" );
             File.Delete( cb );
-            Click( "バージョンVToolStripMenuItem" );
+            Click( "次の行NToolStripMenuItem" );
             Assert.Equal( "", text.Text );
             Assert.Equal( Orange.ToArgb(), Picture.GetPixel( 12, 13 ).ToArgb() );
             Assert.True( File.Exists( cb ) );
