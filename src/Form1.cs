@@ -49,7 +49,7 @@ namespace バナー革命{
         private RadioButton radioButton1;
         private RadioButton radioButton2;
         private RadioButton radioButton3;
-        private ToolStripMenuItem クリップボードより取得ToolStripMenuItem;
+        private ToolStripMenuItem クリップボードCToolStripMenuItem;
         private ToolStripMenuItem 読み込みToolStripMenuItem;
         private ToolStripMenuItem 書き出しToolStripMenuItem;
         private ToolStripMenuItem 次の行NToolStripMenuItem;
@@ -372,7 +372,7 @@ namespace バナー革命{
             this.サポート掲示板ToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripSeparator2 = new ToolStripSeparator();
             this.終了ToolStripMenuItem = new ToolStripMenuItem();
-            this.クリップボードより取得ToolStripMenuItem = new ToolStripMenuItem();
+            this.クリップボードCToolStripMenuItem = new ToolStripMenuItem();
             this.読み込みToolStripMenuItem = new ToolStripMenuItem();
             this.書き出しToolStripMenuItem = new ToolStripMenuItem();
             this.次の行NToolStripMenuItem = new ToolStripMenuItem();
@@ -408,7 +408,7 @@ namespace バナー革命{
             this.menuStrip1.BackColor = Color.FromArgb( 255, 224, 192 );
             this.menuStrip1.Items.AddRange( new ToolStripItem[] {
                 this.ファイルFToolStripMenuItem,
-                this.クリップボードより取得ToolStripMenuItem,
+                this.クリップボードCToolStripMenuItem,
                 this.次の行NToolStripMenuItem } );
             this.menuStrip1.Location = new Point( 0, 0 );
             this.menuStrip1.Name = "menuStrip1";
@@ -470,14 +470,14 @@ namespace バナー革命{
             this.終了ToolStripMenuItem.Text = "終了";
             this.終了ToolStripMenuItem.Click += new EventHandler( this.終了ToolStripMenuItem_Click );
             // 
-            // クリップボードより取得ToolStripMenuItem
+            // クリップボードCToolStripMenuItem
             // 
-            this.クリップボードより取得ToolStripMenuItem.DropDownItems.AddRange( new ToolStripItem[] {
+            this.クリップボードCToolStripMenuItem.DropDownItems.AddRange( new ToolStripItem[] {
                 this.読み込みToolStripMenuItem,
                 this.書き出しToolStripMenuItem } );
-            this.クリップボードより取得ToolStripMenuItem.Name = "クリップボードより取得ToolStripMenuItem";
-            this.クリップボードより取得ToolStripMenuItem.Size = new Size( 93, 20 );
-            this.クリップボードより取得ToolStripMenuItem.Text = "クリップボード(&C)";
+            this.クリップボードCToolStripMenuItem.Name = "クリップボードCToolStripMenuItem";
+            this.クリップボードCToolStripMenuItem.Size = new Size( 93, 20 );
+            this.クリップボードCToolStripMenuItem.Text = "クリップボード(&C)";
             // 
             // 読み込みToolStripMenuItem
             // 
