@@ -287,8 +287,7 @@ namespace バナー革命{
                 // temporary folder and made the source, so later redraws start from it. Clearing
                 // the text box afterwards fires TextChanged, which redraws from cb.png with empty
                 // text.
-                Bitmap Img1 =( Bitmap )pictureBox1.Image;
-                Img1.Save( Path.Combine( Path.GetTempPath(),"cb.png" ),System.Drawing.Imaging.ImageFormat.Png );
+                pictureBox1.Image.Save( Path.Combine( Path.GetTempPath(),"cb.png" ),System.Drawing.Imaging.ImageFormat.Png );
                 ofd.FileName=Path.Combine( Path.GetTempPath(),"cb.png" );
                 DrawImg();
                 DrawText1( T1_yoko, T1_tate );
